@@ -287,9 +287,9 @@ namespace CMUI {
         }
 
         private void lnkCalc_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            // A path chosen through the dialog always holds a backslash, while the placeholder
-            // text does not, so this checks whether a file has been picked.
-            if (!lnkSelectFile.Text.Contains("\\")) {
+            // A path chosen through the dialog always holds the system's directory separator,
+            // while the placeholder text does not, so this checks whether a file has been picked.
+            if (!lnkSelectFile.Text.Contains(Path.DirectorySeparatorChar)) {
                 MessageBox.Show(this, "请先选择输入文件!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
