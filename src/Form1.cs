@@ -61,6 +61,7 @@ namespace CMUI {
             chkIgnore.Checked = false;
             txtKeyword.Clear();
             chkESP.Checked = false;
+            txtESP.Clear();
             txtESPN.Clear();
             lnkProp2.Text = "未指定";
             lnkProp4.Text = "未指定";
@@ -117,18 +118,15 @@ namespace CMUI {
                         break;
                     case "P":
                         string[] limits;
-                        // Limits are joined with '#' on save. The '.' split only applies when
-                        // there is no '#', so a single limit with a decimal point such as
-                        // "速度,12.5" is cut at the dot.
-                        if (lines[i + 1].Contains("#")) limits = lines[i + 1].Split("#".ToCharArray());
-                        else limits = lines[i + 1].Split(".".ToCharArray());
+                        // Limits are joined with '#' on save, so a single limit with a decimal
+                        // point such as "速度,12.5" stays whole.
+                        limits = lines[i + 1].Split("#".ToCharArray());
                         lstLimit.Items.AddRange(limits);
                         break;
                     case "U":
                     case "UP":
                         string[] uplimits;
-                        if (lines[i + 1].Contains("#")) uplimits = lines[i + 1].Split("#".ToCharArray());
-                        else uplimits = lines[i + 1].Split(".".ToCharArray());
+                        uplimits = lines[i + 1].Split("#".ToCharArray());
                         lstUpLimit.Items.AddRange(uplimits);
                         break;
                     case "S":
