@@ -14,10 +14,6 @@ namespace CMUI.Tests {
             return item;
         }
 
-        static string Picked(Form d) {
-            return string.Join("#", UI.Get<ListView>(d, "lvSelected").Items.Cast<ListViewItem>().Select(i => i.Text + "," + i.SubItems[1].Text));
-        }
-
         [Fact]
         public void FilePickCancelledResetsLink() {
             using (Form1 f = UI.Open()) {
@@ -40,7 +36,7 @@ namespace CMUI.Tests {
                 Assert.Equal("破势,4#暴击,2", link.Text);
                 string shown = null;
                 UI.Run(() => UI.Click(f, "lnkSelMitamaSet"), d => {
-                    shown = Picked(d);
+                    shown = ((frmMitamaSel)d).SelectedMitama;
                     UI.Click(d, "lnkClear");
                     UI.Get<Button>(d, "btnCancel").PerformClick();
                 });
