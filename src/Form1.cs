@@ -312,6 +312,7 @@ namespace CMUI {
             if (lnkSelectFile.Text.EndsWith("xls")) fileResult = lnkSelectFile.Text.Insert(lnkSelectFile.Text.Length - 4, "-result");
             else fileResult = lnkSelectFile.Text.Substring(0, lnkSelectFile.Text.Length - 5) + ".xls";
             sb.Append(" \"" + fileResult + "\"");
+            int valuesStart = sb.Length;
             if (lnkSelMitamaSet.Text != "未指定") {
                 sb.Append(" -M " + QuoteArgument(lnkSelMitamaSet.Text));
             }
@@ -336,8 +337,8 @@ namespace CMUI {
                 sb.Append(" -ESPN " + QuoteArgument(txtESPN.Text));
             }
             // Full-width commas typed with a Chinese input method are turned into ASCII commas
-            // across the whole command line, including inside the file paths.
-            sb.Replace('，', ',');
+            // in the values after the two file paths, which stay as they are.
+            sb.Replace('，', ',', valuesStart, sb.Length - valuesStart);
             AddListItem("命令行参数已生成: " + sb.ToString());
             string calPath = Path.Combine(Application.StartupPath, "cal_mitama.exe");
             if (!File.Exists(calPath)) {
