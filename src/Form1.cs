@@ -309,7 +309,7 @@ namespace CMUI {
             // The result path is worked out from the input name. Example: C:\a\inv.xls becomes
             // C:\a\inv-result.xls, and C:\a\inv.json becomes C:\a\inv.xls.
             // lnkOpenResult_LinkClicked repeats the same rule, so both must stay in step.
-            if (lnkSelectFile.Text.EndsWith("xls")) fileResult = lnkSelectFile.Text.Insert(lnkSelectFile.Text.Length - 4, "-result");
+            if (lnkSelectFile.Text.EndsWith("xls", StringComparison.OrdinalIgnoreCase)) fileResult = lnkSelectFile.Text.Insert(lnkSelectFile.Text.Length - 4, "-result");
             else fileResult = lnkSelectFile.Text.Substring(0, lnkSelectFile.Text.Length - 5) + ".xls";
             sb.Append(" \"" + fileResult + "\"");
             int valuesStart = sb.Length;
@@ -401,10 +401,15 @@ namespace CMUI {
 
         private void lnkOpenResult_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             string fileResult;
-            if (lnkSelectFile.Text.EndsWith("xls")) fileResult = lnkSelectFile.Text.Insert(lnkSelectFile.Text.Length - 4, "-result");
+            if (lnkSelectFile.Text.EndsWith("xls", StringComparison.OrdinalIgnoreCase)) fileResult = lnkSelectFile.Text.Insert(lnkSelectFile.Text.Length - 4, "-result");
             else fileResult = lnkSelectFile.Text.Substring(0, lnkSelectFile.Text.Length - 5) + ".xls";
             if (File.Exists(fileResult)) {
-                Process.Start(fileResult);
+                try {
+                    Process.Start(fileResult);
+                }
+                catch (Exception ex) {
+                    MessageBox.Show(this, "打开结果文件失败!\r\n\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
             }
             else {
                 MessageBox.Show(this, "未找到结果文件,请确认已经过运算且未对结果文件进行更改!", "提示"

@@ -55,10 +55,15 @@ namespace CMUI.Tests {
         }
 
         [Fact]
-        public void OpenResultWithoutResultSaysNotFound() {
+        public void OpenResultReportsMissingResultAndFailureToOpen() {
+            string input = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".XLS");
             using (Form1 f = UI.Open()) {
-                UI.Get<LinkLabel>(f, "lnkSelectFile").Text = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xls");
+                UI.Get<LinkLabel>(f, "lnkSelectFile").Text = input;
                 Assert.Equal(new[] { "未找到结果文件,请确认已经过运算且未对结果文件进行更改!" }, UI.Run(() => UI.Click(f, "lnkOpenResult")));
+                // The result of an upper-case .XLS input is found, but Mono cannot hand a document
+                // that is not executable to another program.
+                File.WriteAllText(input.Insert(input.Length - 4, "-result"), "");
+                Assert.StartsWith("打开结果文件失败!", UI.Run(() => UI.Click(f, "lnkOpenResult")).Single());
             }
         }
     }
