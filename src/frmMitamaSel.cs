@@ -232,17 +232,17 @@ namespace CMUI
 
 		private void lnkSelMitama_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			cmsMitama.Show( (Control)lnkSelMitama, 0, 0 );
+			cmsMitama.Show( lnkSelMitama, 0, 0 );
 		}
 
 		private void lnkSelBoss_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			cmsBoss.Show( (Control)lnkSelBoss, 0, 0 );
+			cmsBoss.Show( lnkSelBoss, 0, 0 );
 		}
 
 		private void lnkSelMisc_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			cmsMisc.Show( (Control)lnkSelMisc, 0, 0 );
+			cmsMisc.Show( lnkSelMisc, 0, 0 );
 		}
 
 		private void lnkRemove_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
