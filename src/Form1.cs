@@ -24,8 +24,7 @@ namespace CMUI {
         /// </summary>
         private void AddListItem(string Info) {
             if (InvokeRequired) {
-                AddListItemDelegate asyncMethod = AddListItem;
-                Invoke(asyncMethod, new object[] { Info });
+                Invoke(new AddListItemDelegate(AddListItem), new object[] { Info });
             }
             else {
                 lstInfo.Items.Add(DateTime.Now.ToLongTimeString() + " " + Info);
@@ -96,7 +95,7 @@ namespace CMUI {
                         // The next token is used even when it is another flag, because a bare -AO
                         // that is not last is followed by the next flag's name rather than a
                         // value.
-                        chkAttackOnly.Checked = (lines[i + 1].ToLower() == "false") ? false : true;
+                        chkAttackOnly.Checked = (lines[i + 1].ToLower() != "false");
                         break;
                     case "D":
                     case "DL":
@@ -117,17 +116,13 @@ namespace CMUI {
                         lnkSelMitamaSet.Text = lines[i + 1];
                         break;
                     case "P":
-                        string[] limits;
                         // Limits are joined with '#' on save, so a single limit with a decimal
                         // point such as "速度,12.5" stays whole.
-                        limits = lines[i + 1].Split("#".ToCharArray());
-                        lstLimit.Items.AddRange(limits);
+                        lstLimit.Items.AddRange(lines[i + 1].Split("#".ToCharArray()));
                         break;
                     case "U":
                     case "UP":
-                        string[] uplimits;
-                        uplimits = lines[i + 1].Split("#".ToCharArray());
-                        lstUpLimit.Items.AddRange(uplimits);
+                        lstUpLimit.Items.AddRange(lines[i + 1].Split("#".ToCharArray()));
                         break;
                     case "S":
                     case "AS":
