@@ -66,82 +66,82 @@ namespace CMUI {
             lnkProp4.Text = "未指定";
             lnkProp6.Text = "未指定";
             // The scheme is split on both spaces and hyphens, so a value holding either character
-            // is cut into separate tokens. Each switch case then reads lines[i + 1] as its value,
+            // is cut into separate tokens. Each switch case then reads tokens[i + 1] as its value,
             // so a flag that needs a value must not be the last token.
-            string[] lines = MitamaSetString.Split(" -".ToCharArray());
-            for (int i = 0; i < lines.Length; i++) {
-                if (lines[i].Trim() == "") continue;
-                switch (lines[i]) {
+            string[] tokens = MitamaSetString.Split(" -".ToCharArray());
+            for (int i = 0; i < tokens.Length; i++) {
+                if (tokens[i].Trim() == "") continue;
+                switch (tokens[i]) {
                     case "2":
                     case "2P":
-                        lnkProp2.Text = lines[i + 1];
+                        lnkProp2.Text = tokens[i + 1];
                         break;
                     case "4":
                     case "4P":
-                        lnkProp4.Text = lines[i + 1];
+                        lnkProp4.Text = tokens[i + 1];
                         break;
                     case "6":
                     case "6P":
-                        lnkProp6.Text = lines[i + 1];
+                        lnkProp6.Text = tokens[i + 1];
                         break;
                     case "A":
                     case "AO":
                         // A bare trailing -A/-AO flag counts as true. With a following token, only
                         // "false" (any case) clears the box, and any other word sets it.
-                        if (i == lines.Length - 1) {
+                        if (i == tokens.Length - 1) {
                             chkAttackOnly.Checked = true;
                             break;
                         }
                         // The next token is used even when it is another flag, because a bare -AO
                         // that is not last is followed by the next flag's name rather than a
                         // value.
-                        chkAttackOnly.Checked = (lines[i + 1].ToLower() != "false");
+                        chkAttackOnly.Checked = (tokens[i + 1].ToLower() != "false");
                         break;
                     case "D":
                     case "DL":
                         chkDamageTarget.Checked = true;
-                        txtDamageTarget.Text = lines[i + 1];
+                        txtDamageTarget.Text = tokens[i + 1];
                         break;
                     case "H":
                     case "HL":
                         chkHealTarget.Checked = true;
-                        txtHealTarget.Text = lines[i + 1];
+                        txtHealTarget.Text = tokens[i + 1];
                         break;
                     case "I":
                     case "IG":
                         chkIgnore.Checked = true;
-                        txtKeyword.Text = lines[i + 1];
+                        txtKeyword.Text = tokens[i + 1];
                         break;
                     case "M":
-                        lnkSelMitamaSet.Text = lines[i + 1];
+                        lnkSelMitamaSet.Text = tokens[i + 1];
                         break;
                     case "P":
                         // Limits are joined with '#' on save, so a single limit with a decimal
                         // point such as "速度,12.5" stays whole.
-                        lstLimit.Items.AddRange(lines[i + 1].Split("#".ToCharArray()));
+                        lstLimit.Items.AddRange(tokens[i + 1].Split("#".ToCharArray()));
                         break;
                     case "U":
                     case "UP":
-                        lstUpLimit.Items.AddRange(lines[i + 1].Split("#".ToCharArray()));
+                        lstUpLimit.Items.AddRange(tokens[i + 1].Split("#".ToCharArray()));
                         break;
                     case "S":
                     case "AS":
                         // A bare trailing -S/-AS clears "use full sets", which matches how
                         // SaveMitamaString writes " -AS" with no value when the box is unchecked.
-                        if (i == lines.Length - 1) {
+                        if (i == tokens.Length - 1) {
                             chkAllSuit.Checked = false;
                             break;
                         }
-                        chkAllSuit.Checked = (lines[i + 1].ToLower() == "true");
+                        chkAllSuit.Checked = (tokens[i + 1].ToLower() == "true");
                         break;
                     case "E":
                     case "ESP":
                         chkESP.Checked = true;
-                        txtESP.Text = lines[i + 1];
+                        txtESP.Text = tokens[i + 1];
                         break;
                     case "N":
                     case "ESPN":
-                        txtESPN.Text = lines[i + 1];
+                        txtESPN.Text = tokens[i + 1];
                         break;
                 }
             }
